@@ -1,0 +1,30 @@
+using System;
+using System.IO;
+using UnityEngine;
+
+public class GameControl : MonoBehaviour
+{
+    public static GameControl control;
+    public float speed;
+    public int levelHerring;
+    public int headsBusted;
+    public float metres;
+    public float totalMetresRan;
+    public bool[] acheivements = new bool[5];
+
+    void Awake()
+    {
+        control = this;
+        string path = Application.persistentDataPath + "/playerInfo.dat";
+        if (File.Exists(path))
+        {
+            acheivements = Array.ConvertAll(File.ReadAllText(path).Split(' '), bool.Parse);
+        }
+    }
+
+    // Saves the unlocked achievements so they stay unlocked at the next start.
+    public void Save()
+    {
+        File.WriteAllText(Application.persistentDataPath + "/playerInfo.dat", string.Join(" ", acheivements));
+    }
+}
