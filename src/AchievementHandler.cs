@@ -28,29 +28,29 @@ public class AchievementHandler : MonoBehaviour
                 // Setting and saving the flag before reporting stops this every-frame check from
                 // reporting the same achievement again.
                 UnlockAchievement(0);
-                Social.ReportProgress(goneFishin, 100.0f, (bool success) => { });
+                Social.ReportProgress(goneFishin, 100.0f, (bool success) => UnlockAchievement(0, success));
             }
 
             if (GameControl.control.acheivements[1] == false && GameControl.control.levelHerring >= 100)
             {
                 UnlockAchievement(1);
-                Social.ReportProgress(nuclearFishin, 100.0f, (bool success) => { });
+                Social.ReportProgress(nuclearFishin, 100.0f, (bool success) => UnlockAchievement(1, success));
             }
             //if busted 1 head
             if (GameControl.control.acheivements[2] == false && GameControl.control.headsBusted >= 1)
             {
                 UnlockAchievement(2);
-                Social.ReportProgress(kanyeDigIt, 100.0f, (bool success) => { });
+                Social.ReportProgress(kanyeDigIt, 100.0f, (bool success) => UnlockAchievement(2, success));
             }
             if (GameControl.control.acheivements[3] == false && GameControl.control.metres >= 100f)
             {
                 UnlockAchievement(3);
-                Social.ReportProgress(howLongAreThese, 100.0f, (bool success) => { });
+                Social.ReportProgress(howLongAreThese, 100.0f, (bool success) => UnlockAchievement(3, success));
             }
             if (GameControl.control.acheivements[4] == false && GameControl.control.totalMetresRan >= 1000)
             {
                 UnlockAchievement(4);
-                Social.ReportProgress(charity1K, 100.0f, (bool success) => { });
+                Social.ReportProgress(charity1K, 100.0f, (bool success) => UnlockAchievement(4, success));
             }
 
         }
@@ -58,9 +58,9 @@ public class AchievementHandler : MonoBehaviour
     /// <summary>
     /// Indices 0 to 4 match the five ID fields above, in order.
     /// </summary>
-    void UnlockAchievement(int achievementNo)
+    void UnlockAchievement(int achievementNo, bool unlocked = true)
     {
-        GameControl.control.acheivements[achievementNo] = true;
+        GameControl.control.acheivements[achievementNo] = unlocked;
         GameControl.control.Save();
     } 
 

@@ -22,7 +22,6 @@ public class GameControl : MonoBehaviour
         }
     }
 
-    // Saves the unlocked achievements so they stay unlocked at the next start.
     public void Save()
     {
         File.WriteAllText(Application.persistentDataPath + "/playerInfo.dat", string.Join(" ", acheivements));
