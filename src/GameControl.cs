@@ -11,11 +11,12 @@ public class GameControl : MonoBehaviour
     public float metres;
     public float totalMetresRan;
     public bool[] acheivements = new bool[5];
+    string path;
 
     void Awake()
     {
         control = this;
-        string path = Application.persistentDataPath + "/playerInfo.dat";
+        path = Application.persistentDataPath + "/playerInfo.dat";
         if (File.Exists(path))
         {
             acheivements = Array.ConvertAll(File.ReadAllText(path).Split(' '), bool.Parse);
@@ -24,6 +25,6 @@ public class GameControl : MonoBehaviour
 
     public void Save()
     {
-        File.WriteAllText(Application.persistentDataPath + "/playerInfo.dat", string.Join(" ", acheivements));
+        File.WriteAllText(path, string.Join(" ", acheivements));
     }
 }
